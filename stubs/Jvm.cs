@@ -99,9 +99,11 @@ namespace Stubs {
 		public static IntPtr Adopt (IJavaObject peer, IntPtr handle, JniHandleOwnership transfer)
 		{
 			var o = Deref (handle);
-			if (o == null || transfer == JniHandleOwnership.TransferGlobalRef)
+			if (o == null)
 				return handle;
 			o.Peer ??= peer;
+			if (transfer == JniHandleOwnership.TransferGlobalRef)
+				return handle;
 			var global = NewRef (o);
 			if (transfer == JniHandleOwnership.TransferLocalRef)
 				DeleteRef (handle);
