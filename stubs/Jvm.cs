@@ -167,7 +167,7 @@ namespace Stubs {
 		{
 			var register = type.GetCustomAttribute<RegisterAttribute> (false);
 			var name = register?.Name ?? "mono/" + type.FullName.Replace ('.', '/').Replace ('+', '_');
-			if (register?.DoNotGenerateAcw == true || classes.ContainsKey (name))
+			if (IsBinding (type) || classes.ContainsKey (name))
 				return FindClass (name);
 			var interfaces = type.GetInterfaces ().Select (i => i.GetCustomAttribute<RegisterAttribute> ()).Where (r => r != null);
 			var c = Define (name, ClassFor (type.BaseType), null, interfaces.Select (r => FindClass (r.Name)).ToArray ());

@@ -84,19 +84,14 @@ namespace Android.Runtime {
 
 		public static void CallVoidMethod (IntPtr obj, IntPtr methodId, JValue* args)
 		{
-			var self = Jvm.Deref (obj);
 			var key = Jvm.MethodKey (methodId);
-			Jvm.Invoke (self.Class, self, key, Jvm.Read (key, (Java.Interop.JniArgumentValue*) args));
+			Jvm.Invoke (obj, key, Jvm.Read (key, (Java.Interop.JniArgumentValue*) args));
 		}
 
 		/// <summary>Makes an object of a Java class whose constructor FinishCreateInstance then runs.</summary>
 		public static IntPtr StartCreateInstance (string jniClassName, string signature) => Jvm.NewRef (Jvm.Allocate (Jvm.FindClass (jniClassName)));
 
-		public static void FinishCreateInstance (IntPtr obj, string signature)
-		{
-			var self = Jvm.Deref (obj);
-			Jvm.Invoke (self.Class, self, "<init>." + signature, new object [0]);
-		}
+		public static void FinishCreateInstance (IntPtr obj, string signature) => Jvm.Invoke (obj, "<init>." + signature);
 	}
 }
 
@@ -173,9 +168,8 @@ namespace Java.Interop {
 		/// <summary>Runs the Java constructor; the managed peer is already set, so its virtual calls reach overrides.</summary>
 		public void FinishCreateInstance (string constructorSignature, IJavaObject self, JniArgumentValue* parameters)
 		{
-			var o = Jvm.Deref (self.Handle);
 			var key = "<init>." + constructorSignature;
-			Jvm.Invoke (o.Class, o, key, Jvm.Read (key, parameters));
+			Jvm.Invoke (self.Handle, key, Jvm.Read (key, parameters));
 		}
 
 		public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaObject self, JniArgumentValue* parameters)
