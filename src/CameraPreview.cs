@@ -65,15 +65,15 @@ namespace Com.Journeyapps.Barcodescanner {
 
 			// A handle already set means the runtime is building this wrapper for an existing Java
 			// object, so a second Java instance must not be created.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				// StartCreateInstance receives the runtime type, so a managed subclass gets its
 				// own Java class and its overrides are reached from Java.
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				// The local reference from creation is handed to the wrapper here, which then owns
 				// it; releasing it elsewhere would leave the handle dangling.
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -92,16 +92,16 @@ namespace Com.Journeyapps.Barcodescanner {
 		{
 			const string __id = "(Landroid/content/Context;Landroid/util/AttributeSet;)V";
 
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			try {
 				// Two arguments in the same order as the signature; a null context or attrs is
 				// passed as a zero handle, that is, Java null.
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue ((attrs == null) ? IntPtr.Zero : attrs.Handle);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 			} finally {
@@ -117,17 +117,17 @@ namespace Com.Journeyapps.Barcodescanner {
 		{
 			const string __id = "(Landroid/content/Context;Landroid/util/AttributeSet;I)V";
 
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue ((attrs == null) ? IntPtr.Zero : attrs.Handle);
 				// defStyleAttr is passed as a plain int with no check; Java decides what zero or
 				// an unknown value means.
 				__args [2] = new JniArgumentValue (defStyleAttr);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 			} finally {
@@ -217,7 +217,7 @@ namespace Com.Journeyapps.Barcodescanner {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					// Null clears the settings on the Java side; it is passed as a zero handle and
 					// not rejected here.
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod ("setCameraSettings.(Lcom/journeyapps/barcodescanner/camera/CameraSettings;)V", this, __args);
 				} finally {
 					// Keeps the value alive until the Java call has read its handle.
@@ -444,7 +444,7 @@ namespace Com.Journeyapps.Barcodescanner {
 			set {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod ("setPreviewScalingStrategy.(Lcom/journeyapps/barcodescanner/camera/PreviewScalingStrategy;)V", this, __args);
 				} finally {
 					global::System.GC.KeepAlive (value);
@@ -561,8 +561,8 @@ namespace Com.Journeyapps.Barcodescanner {
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((container == null) ? IntPtr.Zero : ((global::Java.Lang.Object) container).Handle);
-				__args [1] = new JniArgumentValue ((surface == null) ? IntPtr.Zero : ((global::Java.Lang.Object) surface).Handle);
+				__args [0] = new JniArgumentValue ((container == null) ? IntPtr.Zero : container.Handle);
+				__args [1] = new JniArgumentValue ((surface == null) ? IntPtr.Zero : surface.Handle);
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("calculateFramingRect.(Landroid/graphics/Rect;Landroid/graphics/Rect;)Landroid/graphics/Rect;", this, __args);
 				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Rect> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -763,7 +763,7 @@ namespace Com.Journeyapps.Barcodescanner {
 					global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/journeyapps/barcodescanner/CameraPreview_StateListenerImplementor", "()V"),
 					JniHandleOwnership.TransferLocalRef)
 			{
-				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+				global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 				this.sender = sender;
 			}
 

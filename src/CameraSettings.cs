@@ -38,10 +38,10 @@ namespace Com.Journeyapps.Barcodescanner.Camera {
 		{
 			const string __id = "()V";
 
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 		}
