@@ -563,8 +563,7 @@ namespace Com.Journeyapps.Barcodescanner {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue ((container == null) ? IntPtr.Zero : container.Handle);
 				__args [1] = new JniArgumentValue ((surface == null) ? IntPtr.Zero : surface.Handle);
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("calculateFramingRect.(Landroid/graphics/Rect;Landroid/graphics/Rect;)Landroid/graphics/Rect;", this, __args);
-				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Rect> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Rect> (_members.InstanceMethods.InvokeVirtualObjectMethod ("calculateFramingRect.(Landroid/graphics/Rect;Landroid/graphics/Rect;)Landroid/graphics/Rect;", this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
 				global::System.GC.KeepAlive (container);
 				global::System.GC.KeepAlive (surface);
@@ -619,19 +618,13 @@ namespace Com.Journeyapps.Barcodescanner {
 		[Register ("onLayout", "(ZIIII)V", "GetOnLayout_ZIIIIHandler")]
 		protected override unsafe void OnLayout (bool changed, int l, int t, int r, int b)
 		{
-			const string __id = "onLayout.(ZIIII)V";
-			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [5];
-				__args [0] = new JniArgumentValue (changed);
-				__args [1] = new JniArgumentValue (l);
-				__args [2] = new JniArgumentValue (t);
-				__args [3] = new JniArgumentValue (r);
-				__args [4] = new JniArgumentValue (b);
-				// The empty finally has nothing to release, since all five arguments are value
-				// types.
-				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
-			} finally {
-			}
+			JniArgumentValue* __args = stackalloc JniArgumentValue [5];
+			__args [0] = new JniArgumentValue (changed);
+			__args [1] = new JniArgumentValue (l);
+			__args [2] = new JniArgumentValue (t);
+			__args [3] = new JniArgumentValue (r);
+			__args [4] = new JniArgumentValue (b);
+			_members.InstanceMethods.InvokeVirtualVoidMethod ("onLayout.(ZIIII)V", this, __args);
 		}
 
 #pragma warning disable 0169
